@@ -1,7 +1,7 @@
 using UnityDebugTools;
 
-DebugUtil.LOG_LEVEL_FILTER = LogLevel.Info;
-DebugUtil.Log("spawning enemies", LogLevel.Debug);
+DebugUtil.LOG_LEVEL_FILTER = LogLevel.Debug;
+DebugUtil.Log("spawning enemies", LogLevel.Verbose);
 DebugUtil.Log("level loaded", LogLevel.Info);
 DebugUtil.Log("low health", new UnityEngine.Object(), LogLevel.Warning);
 DebugUtil.Assert(false, "player is null");
